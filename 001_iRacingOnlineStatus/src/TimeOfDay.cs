@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace iRacingOnlineStatus
+{
+    public class TimeOfDay
+    {
+        public int ID;
+        public string Name;
+    }
+}
