@@ -372,6 +372,7 @@ namespace iRacingOnlineStatus
             this.btnDrive.Dock = System.Windows.Forms.DockStyle.Left;
             this.btnDrive.Enabled = false;
             this.btnDrive.Icon = ((System.Drawing.Image)(resources.GetObject("btnDrive.Icon")));
+            this.btnDrive.ImageList = this.imageList1;
             this.btnDrive.Location = new System.Drawing.Point(0, 0);
             this.btnDrive.Margin = new System.Windows.Forms.Padding(4);
             this.btnDrive.Name = "btnDrive";

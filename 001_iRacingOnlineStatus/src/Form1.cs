@@ -30,7 +30,7 @@ namespace iRacingOnlineStatus
         public static float FontHeightinPixel = 0;
         #endregion
         public static Form1 INSTANCE;
-        private string updateUrl = File.ReadAllText("update_server.dat");
+        private string updateUrl = File.Exists("update_server.dat") ? File.ReadAllText("update_server.dat") : "";
 
         Assembly assembly = Assembly.GetExecutingAssembly();
         System.Media.SoundPlayer sp;
@@ -863,7 +863,7 @@ namespace iRacingOnlineStatus
 
         public void SetLastRsult(long session)
         {
-            LastSessionResultLink = "https://members.iracing.com/membersite/member/EventResult.do?subsessionid="+session.ToString()+"&SessionType=TargetedSession";
+            LastSessionResultLink = Properties.Settings.Default.iRacingSite + "/membersite/member/EventResult.do?subsessionid="+session.ToString()+"&SessionType=TargetedSession";
             toolTip2.SetToolTip(btnSessionResult, "Show result for last registered session");
             lastSession = session;
         }

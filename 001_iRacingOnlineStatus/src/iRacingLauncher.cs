@@ -39,7 +39,7 @@ namespace iRacingOnlineStatus
         {
             CookieAwareWebClient wc = new CookieAwareWebClient(iRacingWebWrapper.web.CookieContainer);
 
-            string s = wc.DownloadString("https://members.iracing.com/membersite/member/GetRegisteredSession?invokedBy=racepanel");
+            string s = wc.DownloadString(Properties.Settings.Default.iRacingSite + "/membersite/member/GetRegisteredSession?invokedBy=racepanel");
 
 
             TargetSession sess = JsonConvert.DeserializeObject<TargetSession>(s);
@@ -63,7 +63,7 @@ namespace iRacingOnlineStatus
                                                 showSeries2(season, fr);
                                             };
 
-                    wcs.DownloadStringAsync(new Uri("https://members.iracing.com/membersite/member/WithdrawFromSession?sessionId=" + sess.sessionid));
+                    wcs.DownloadStringAsync(new Uri(Properties.Settings.Default.iRacingSite + "/membersite/member/WithdrawFromSession?sessionId=" + sess.sessionid));
 
                 }
                 else
@@ -360,11 +360,11 @@ namespace iRacingOnlineStatus
             this.Hide();
             if (!Hosted)
             {
-                frmWait.SetupSession("https://members.iracing.com/membersite/member/RegisterForOpenSession.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + idle, false, false);
+                frmWait.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterForOpenSession.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + idle, false, false);
             }
             else
             {
-                frmWait.SetupSession("https://members.iracing.com/membersite/member/RegisterForHostedSession.do?&subsessionid=" + fr.broadcast.subSessionId + "&privatesessionid=" + fr.privateSessionId + "&trackId=" + fr.privateSession.trackId + "&carId=" + carSelected, fr.privateSession.pwdProtected, true);
+                frmWait.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterForHostedSession.do?&subsessionid=" + fr.broadcast.subSessionId + "&privatesessionid=" + fr.privateSessionId + "&trackId=" + fr.privateSession.trackId + "&carId=" + carSelected, fr.privateSession.pwdProtected, true);
             }
 
             Form1.INSTANCE.SetLastRsult(fr.broadcast.subSessionId);
@@ -399,11 +399,11 @@ namespace iRacingOnlineStatus
             this.Hide();
             if (!Hosted)
             {
-                frmWait.SetupSession("https://members.iracing.com/membersite/member/RegisterAsSpectator.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + idle, false, false);
+                frmWait.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterAsSpectator.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + idle, false, false);
             }
             else
             {
-                frmWait.SetupSession("https://members.iracing.com/membersite/member/RegisterAsSpectatorForHosted.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + idle, fr.privateSession.restrictViewing > 0, false);
+                frmWait.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterAsSpectatorForHosted.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + idle, fr.privateSession.restrictViewing > 0, false);
             }
 
             Form1.INSTANCE.SetLastRsult(fr.broadcast.subSessionId);
