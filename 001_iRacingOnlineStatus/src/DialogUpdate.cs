@@ -1,0 +1,95 @@
+using System;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Web;
+using System.Windows.Forms;
+
+namespace iRacingOnlineStatus
+{
+    public partial class DialogUpdate : Form
+    {
+        private string changelogUrl;
+
+        public DialogUpdate()
+        {
+            InitializeComponent();
+        }
+
+        public static DialogResult ShowDialog(string title, string changelogUrl, IWin32Window owner)
+        {
+            using (DialogUpdate dlg = new DialogUpdate())
+            {
+                dlg.Text = title;
+                dlg.lblTitle.Text = title;
+                dlg.changelogUrl = changelogUrl;
+                return dlg.ShowDialog(owner);
+            }
+        }
+
+        private void DialogUpdate_Shown(object sender, EventArgs e)
+        {
+            txtChangelog.Text = "Loading changelog...";
+            string url = changelogUrl;
+            Task.Run(() =>
+                {
+                    try
+                    {
+                        using (WebClient wc = new WebClient())
+                        {
+                            wc.Encoding = Encoding.UTF8;
+                            return HtmlToText(wc.DownloadString(url));
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        return "Changelog not available";
+                    }
+                }).ContinueWith(t =>
+                {
+                    if (!IsDisposed)
+                    {
+                        txtChangelog.Text = t.Result;
+                        txtChangelog.Select(0, 0);
+                    }
+                }, TaskScheduler.FromCurrentSynchronizationContext());
+        }
+
+        //plain text of an html page: block tags become line breaks, other tags are dropped
+        internal static string HtmlToText(string html)
+        {
+            string s = Regex.Replace(html, @"<(script|style|head|title)\b[^>]*>.*?</\1\s*>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"<!--.*?-->", "", RegexOptions.Singleline);
+            s = Regex.Replace(s, @"\s+", " ");
+            s = Regex.Replace(s, @"<li\b[^>]*>", "\n - ", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"</?(br|ul|ol|tr)\b[^>]*>", "\n", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"</?(p|div|h[1-6]|table)\b[^>]*>", "\n\n", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"<[^>]*>", "");
+            s = HttpUtility.HtmlDecode(s);
+
+            StringBuilder text = new StringBuilder();
+            bool blank = true;
+            foreach (string line in s.Split('\n'))
+            {
+                string l = line.Trim();
+                if (l.Length == 0)
+                {
+                    if (!blank)
+                    {
+                        text.Append("\r\n");
+                    }
+                    blank = true;
+                    continue;
+                }
+                if (l.StartsWith("- "))
+                {
+                    l = " " + l;
+                }
+                text.Append(l).Append("\r\n");
+                blank = false;
+            }
+            return text.ToString().TrimEnd();
+        }
+    }
+}
