@@ -96,7 +96,7 @@ namespace iRacingOnlineStatus
             }
             else if (f.privateSessionId > 0)
             {
-                sessionName = f.privateSession.sessionName;
+                sessionName = HttpUtility.UrlDecode(f.privateSession.sessionName);
             }
 
             return sessionName;
@@ -440,7 +440,7 @@ namespace iRacingOnlineStatus
                 splashPanel1.ShowAsTopMost = true;
                 buttonPanel2.overRideAlignTop = true;
                 buttonPanel2.AlignText = StringAlignment.Near;
-                buttonPanel2.Text = "  " + f.name;
+                buttonPanel2.Text = "  " + HttpUtility.UrlDecode(f.name);
                 splashPanel1.AnimationSteps = 50;
                 splashPanel1.Size = new Size(this.Width, size);
                 splashPanel1.BeforeTouchSize = new Size(this.Width, size);

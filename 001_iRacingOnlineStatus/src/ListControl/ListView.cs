@@ -665,9 +665,9 @@ namespace iRacingOnlineStatus.ListControl
                 //Yes its a private session!
                 PrivateSession p_session = fr.privateSession;
 
-                lblPopupTitle.Text = p_session.sessionName;
+                lblPopupTitle.Text = HttpUtility.UrlDecode(p_session.sessionName);
 
-                lblDesc.Text = p_session.desc;
+                lblDesc.Text = HttpUtility.UrlDecode(p_session.desc);
 
                 String[] cloudType = { "Clear",
                 "Partly Cloudy",
