@@ -17,6 +17,7 @@ namespace Tests
         public MemberSiteTests(StandIns site)
         {
             this.site = site;
+            site.Reset();
         }
 
         private static string Row(IListItem i)

@@ -19,7 +19,7 @@ namespace Tests
         public SessionTests(StandIns site)
         {
             this.site = site;
-            site.Edit(w => w["registrations"] = new JObject());
+            site.Reset();
         }
 
         private static Friend FriendOf(Form1 form, string name)

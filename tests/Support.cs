@@ -133,6 +133,12 @@ namespace Tests
             throw new Exception("stand-in on port " + port + " did not start");
         }
 
+        //Back to the data file as shipped
+        public void Reset()
+        {
+            File.Copy(Path.Combine(Root, "stubs/membersite/world.json"), World, true);
+        }
+
         public JObject Read()
         {
             return JObject.Parse(File.ReadAllText(World));

@@ -68,10 +68,11 @@ namespace Tests
                 string dir = App.Folder();
                 File.Delete(Path.Combine(dir, "update_server.dat"));
                 Form1 form = null;
-                var shown = Ui.Answering(f => { if (Ui.IsMessageBox(f)) f.DialogResult = DialogResult.OK; return true; }, () =>
+                bool answered = false;
+                var shown = Ui.Answering(f => { if (Ui.IsMessageBox(f)) { f.DialogResult = DialogResult.OK; answered = true; } return true; }, () =>
                 {
                     form = App.Start(dir);
-                    Ui.WaitFor(() => Application.OpenForms.Count == 1, "the message box to close");
+                    Ui.WaitFor(() => answered, "the message box");
                 });
                 Assert.Contains("Missing file: update_server.dat", shown.Single());
                 form.Dispose();
