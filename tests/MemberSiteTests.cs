@@ -149,5 +149,41 @@ namespace Tests
                 form.Dispose();
             });
         }
+
+        [Fact]
+        public void Options_turn_a_notification_off_and_it_stays_off()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form = App.LoggedIn();
+                Ui.Answering(f =>
+                {
+                    if (!(f is frmOptions)) return false;
+                    Ui.Get<CheckBox>(f, "chkOnline").Checked = false;
+                    Ui.Get<Button>(f, "btnOK").PerformClick();
+                    return true;
+                }, () => Ui.Call(form, "button1_Click_1", null, EventArgs.Empty));
+                Refresh(form, w => site.Friend(w, "Gus+Hall")["lastSeen"] = 1718003600000, "Gus Hall", i => i.online);
+                Assert.False(Ui.Get<Control>(form, "splashPanel1").Visible);
+                iRacingOnlineStatus.Properties.Settings.Default.Reload();
+                Assert.False(iRacingOnlineStatus.Properties.Settings.Default.NotifyOnline);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Moving_and_resizing_the_window_is_saved()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form = App.LoggedIn();
+                form.Location = new Point(150, 120);
+                form.Height = 500;
+                var settings = iRacingOnlineStatus.Properties.Settings.Default;
+                settings.Reload();
+                Assert.Equal(new[] { 150, 120, 500 }, new[] { settings.PosLeft, settings.PosTop, settings.Height });
+                form.Dispose();
+            });
+        }
     }
 }
