@@ -36,7 +36,7 @@ namespace Tests
                 try { body(); } catch (Exception e) { error = e; }
                 done.Set();
             });
-            done.Wait();
+            Assert.True(done.Wait(TimeSpan.FromMinutes(2)), "the test's windows did not finish");
             if (error != null) throw new Exception(error.Message, error);
         }
 
