@@ -7,7 +7,7 @@ D="$(cd "$(dirname "$0")" && pwd)"
 if [ ! -f "$D/.cert/cert.pem" ]; then
   mkdir -p "$D/.cert"
   openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -keyout "$D/.cert/key.pem" -out "$D/.cert/cert.pem" \
-    -subj /CN=127.0.0.1 -addext subjectAltName=IP:127.0.0.1 2>/dev/null
+    -subj "/CN=127.0.0.1/O=sim stand-in $$" -addext subjectAltName=IP:127.0.0.1 2>/dev/null
 fi
 cert-sync --user "$D/.cert/cert.pem" >/dev/null   # idempotent; also redoes a Mono store that was reset
 exec python3 "$D/simservice.py" "${1:-$D/../membersite/world.json}" "$D/.cert/cert.pem" "$D/.cert/key.pem"
