@@ -31,6 +31,12 @@ namespace Syncfusion.Drawing
             this.color2 = color2;
         }
 
+        //The colour that controls on top of it take as their back colour
+        internal Color BackColor
+        {
+            get { return color1; }
+        }
+
         internal void Fill(Graphics g, Rectangle rect)
         {
             if (rect.Width <= 0 || rect.Height <= 0)

@@ -61,6 +61,7 @@ namespace Syncfusion.Windows.Forms.Tools
             set
             {
                 backgroundColor = value;
+                BackColor = value.BackColor;
                 Invalidate();
             }
         }
