@@ -78,6 +78,7 @@ namespace Tests
                     return true;
                 });
                 Assert.True(spectateShown);
+                Assert.True(form.Enabled);
                 Assert.Equal(40002002L, (long)Registration()["sessionid"]);
                 Assert.Equal(0, (int)Registration()["userrole"]);
                 Assert.Equal("running:1", SimStatus());

@@ -28,6 +28,11 @@ namespace iRacingOnlineStatus
         {
             registerUrl = url;
             this.hosted = hosted;
+            //the launcher hid its dialog for this; Mono leaves the main window disabled after a hidden dialog
+            if (Form1.INSTANCE != null)
+            {
+                Form1.INSTANCE.Enabled = true;
+            }
             Show();
             if (passwordProtected)
             {
