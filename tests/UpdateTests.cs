@@ -101,6 +101,10 @@ namespace Tests
                     Assert.Equal("Update 0.0.3", title);
                     Assert.Equal("0.0.3", Ui.Get<niceButton>(form, "updateButton").Tag);
                     Assert.StartsWith("Update available", Tooltip(form));
+                    App.Login(form, "driver@example.com", "secret");
+                    Ui.WaitFor(() => App.Items(form).Count > 0, "the friends list");
+                    form.GetUpdates();
+                    Ui.WaitFor(() => Ui.Get<ButtonPanel>(form, "buttonPanel2").Text.Contains("Version:0.0.3"), "the update toast");
                     form.Dispose();
                 });
             }
