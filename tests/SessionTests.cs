@@ -40,11 +40,11 @@ namespace Tests
         }
 
         //Opens the details popup's "Join Session" for a friend and answers what shows up
-        private static void Join(Form1 form, string name, Func<Form, bool> answer)
+        private static System.Collections.Generic.List<string> Join(Form1 form, string name, Func<Form, bool> answer)
         {
             var list = Ui.Get<iRacingOnlineStatus.ListControl.ListView>(form, "listView1");
             list.GetType().GetField("popupFriend", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(list, FriendOf(form, name));
-            Ui.Answering(answer, () =>
+            return Ui.Answering(answer, () =>
             {
                 Ui.Call(list, "customButton1_Click", null, EventArgs.Empty);
                 Ui.WaitFor(() => Application.OpenForms.Cast<Form>().All(f => f is Form1 || !f.Visible || f.GetType().Name == "PopupWindow"), "the join to end");
@@ -173,6 +173,28 @@ namespace Tests
                 });
                 Assert.True(launcherShown);
                 Assert.Null(Registration());
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void A_car_the_simulator_cannot_draw_or_owning_no_car_gives_its_message()
+        {
+            Ui.Run(() =>
+            {
+                Func<Form, bool> ok = f =>
+                {
+                    if (Ui.IsMessageBox(f)) f.DialogResult = DialogResult.OK;
+                    return Ui.IsMessageBox(f);
+                };
+                site.Edit(w => w["installedCars"] = new JArray("skipbarber"));
+                Form1 form = App.LoggedIn();
+                Assert.Contains("Missing car 'Global Mazda MX-5 Cup'", Join(form, "Ben Carter", ok).Single());
+                form.Dispose();
+
+                site.Edit(w => w["memberCars"] = new JArray());
+                form = App.LoggedIn();
+                Assert.StartsWith("No cars found", Join(form, "Ben Carter", ok).Single());
                 form.Dispose();
             });
         }
