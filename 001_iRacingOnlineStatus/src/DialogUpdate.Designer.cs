@@ -97,7 +97,7 @@ namespace iRacingOnlineStatus
             this.Name = "DialogUpdate";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Update";
             this.Shown += new System.EventHandler(this.DialogUpdate_Shown);
             this.ResumeLayout(false);
