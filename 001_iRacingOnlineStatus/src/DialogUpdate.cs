@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
 
@@ -31,33 +30,22 @@ namespace iRacingOnlineStatus
         private void DialogUpdate_Shown(object sender, EventArgs e)
         {
             txtChangelog.Text = "Loading changelog...";
-            string url = changelogUrl;
-            Task.Run(() =>
+            WebClient wc = new WebClient();
+            wc.Encoding = Encoding.UTF8;
+            wc.DownloadStringCompleted += (sender2, e2) =>
+            {
+                wc.Dispose();
+                if (!IsDisposed)
                 {
-                    try
-                    {
-                        using (WebClient wc = new WebClient())
-                        {
-                            wc.Encoding = Encoding.UTF8;
-                            return HtmlToText(wc.DownloadString(url));
-                        }
-                    }
-                    catch (Exception)
-                    {
-                        return "Changelog not available";
-                    }
-                }).ContinueWith(t =>
-                {
-                    if (!IsDisposed)
-                    {
-                        txtChangelog.Text = t.Result;
-                        txtChangelog.Select(0, 0);
-                    }
-                }, TaskScheduler.FromCurrentSynchronizationContext());
+                    txtChangelog.Text = e2.Error == null ? HtmlToText(e2.Result) : "Changelog not available";
+                    txtChangelog.Select(0, 0);
+                }
+            };
+            wc.DownloadStringAsync(new Uri(changelogUrl));
         }
 
         //plain text of an html page: block tags become line breaks, other tags are dropped
-        internal static string HtmlToText(string html)
+        private static string HtmlToText(string html)
         {
             string s = Regex.Replace(html, @"<(script|style|head|title)\b[^>]*>.*?</\1\s*>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"<!--.*?-->", "", RegexOptions.Singleline);

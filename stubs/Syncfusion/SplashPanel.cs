@@ -117,11 +117,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
         private void Owner_FormClosed(object sender, FormClosedEventArgs e)
         {
-            timer.Stop();
-            if (window != null && !window.IsDisposed)
-            {
-                window.Hide();
-            }
+            Timer_Tick(sender, e);
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)
