@@ -39,11 +39,12 @@ namespace Tests
             Ui.Call(carousel, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, carousel.Width / 2, carousel.Height / 2, 0));
         }
 
-        //Opens the details popup's "Join Session" for a friend and answers what shows up
+        //Opens a friend's details popup, clicks its "Join Session" and answers what shows up
         private static System.Collections.Generic.List<string> Join(Form1 form, string name, Func<Form, bool> answer)
         {
             var list = Ui.Get<iRacingOnlineStatus.ListControl.ListView>(form, "listView1");
-            list.GetType().GetField("popupFriend", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(list, FriendOf(form, name));
+            list.showPopup(FriendOf(form, name));
+            Assert.True(Ui.Get<Control>(list, "customButton1").Enabled, "Join Session can be clicked");
             return Ui.Answering(answer, () =>
             {
                 Ui.Call(list, "customButton1_Click", null, EventArgs.Empty);
@@ -83,24 +84,31 @@ namespace Tests
                 Assert.Equal(0, (int)Registration()["userrole"]);
                 Assert.Equal("running:1", SimStatus());
                 Assert.Equal("reg_ok_to_join", Form1.targetSession.regStatus);
+                Assert.Equal("http://127.0.0.1:18090/membersite/member/EventResult.do?subsessionid=40002002&SessionType=TargetedSession", Ui.Get<string>(typeof(Form1), "LastSessionResultLink"));
                 form.Dispose();
             });
         }
 
         [Fact]
-        public void Spectate_registers_as_spectator_for_a_started_race()
+        public void A_second_join_in_the_run_reaches_the_launcher_and_spectates_a_started_race()
         {
             Ui.Run(() =>
             {
                 Form1 form = App.LoggedIn();
-                Join(form, "Anna Berg", f =>
+                bool driveShown = false;
+                Func<Form, bool> spectate = f =>
                 {
+                    if (Ui.IsMessageBox(f)) { f.DialogResult = DialogResult.Yes; return true; }
                     if (!(f is iRacingLauncher)) return false;
                     PickCar((iRacingLauncher)f);
-                    Assert.False(Button(f, "btnDrive").Visible);
+                    driveShown = Button(f, "btnDrive").Visible;
                     Button(f, "btnSpectate").PerformClick();
                     return true;
-                });
+                };
+                Join(form, "Ben Carter", spectate);
+                Assert.Equal(40002002L, (long)Registration()["sessionid"]);
+                Join(form, "Anna Berg", spectate);
+                Assert.False(driveShown);
                 Assert.Equal(40001001L, (long)Registration()["sessionid"]);
                 Assert.Equal(1, (int)Registration()["userrole"]);
                 form.Dispose();
@@ -262,20 +270,6 @@ namespace Tests
                 Ui.Call(form, "tmrSessionReg_Tick", null, EventArgs.Empty);
                 Ui.WaitFor(() => drive.ImageIndex == 8, "the running image");
                 Assert.Equal("Simulator is running.", tip.GetToolTip(drive));
-                form.Dispose();
-            });
-        }
-
-        [Fact]
-        public void Session_result_links_the_last_registered_session()
-        {
-            Ui.Run(() =>
-            {
-                Form1 form = App.LoggedIn();
-                form.SetLastRsult(40002002);
-                form.sessionReceived(null);
-                Assert.True(Ui.Get<niceButton>(form, "btnSessionResult").Enabled);
-                Assert.Equal("http://127.0.0.1:18090/membersite/member/EventResult.do?subsessionid=40002002&SessionType=TargetedSession", Ui.Get<string>(typeof(Form1), "LastSessionResultLink"));
                 form.Dispose();
             });
         }

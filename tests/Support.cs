@@ -133,10 +133,14 @@ namespace Tests
             throw new Exception("stand-in on port " + port + " did not start");
         }
 
-        //Back to the data file as shipped
+        //Back to the data file as shipped and a simulator that isn't running
         public void Reset()
         {
             File.Copy(Path.Combine(Root, "stubs/membersite/world.json"), World, true);
+            processes[1].Kill();
+            processes[1].WaitForExit();
+            processes[1] = Start("sh", Quote(Root + "/stubs/simservice/start.sh") + " " + World, null);
+            WaitForPort(32034);
         }
 
         public JObject Read()

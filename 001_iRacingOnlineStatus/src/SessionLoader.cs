@@ -28,10 +28,10 @@ namespace iRacingOnlineStatus
         {
             registerUrl = url;
             this.hosted = hosted;
-            //the launcher hid its dialog for this; Mono leaves the main window disabled after a hidden dialog
-            if (Form1.INSTANCE != null)
+            //the launcher hid its dialog for this; Mono leaves the windows it disabled (main window, session popup) disabled after a hidden dialog
+            foreach (Form form in Application.OpenForms)
             {
-                Form1.INSTANCE.Enabled = true;
+                form.Enabled = true;
             }
             Show();
             if (passwordProtected)
