@@ -195,10 +195,6 @@ class Handler(BaseHTTPRequestHandler):
                     save(world)
                 self.log_message("register %s %s -> %s", email, self.path, answer)
                 return self.send(200, answer)
-            if name == "EventResult.do":
-                f = find_friend(world, q.get("subsessionid", ""))
-                title = "Results: " + (session_name(world, f) if f else "unknown session")
-                return self.send(200, html(title, "Subsession %s" % q.get("subsessionid", "")), "text/html")
         self.send(404, html("Not found"), "text/html")
 
 
