@@ -85,6 +85,8 @@ namespace Tests
                 Assert.Equal("running:1", SimStatus());
                 Assert.Equal("reg_ok_to_join", Form1.targetSession.regStatus);
                 Assert.Equal("http://127.0.0.1:18090/membersite/member/EventResult.do?subsessionid=40002002&SessionType=TargetedSession", Ui.Get<string>(typeof(Form1), "LastSessionResultLink"));
+                Ui.Call(form, "tmrSessionReg_Tick", null, EventArgs.Empty);
+                Ui.WaitFor(() => Ui.Get<niceButton>(form, "btnSessionResult").Enabled, "the session result button");
                 form.Dispose();
             });
         }

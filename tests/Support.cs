@@ -101,7 +101,7 @@ namespace Tests
         {
             File.Copy(Path.Combine(Root, "stubs/membersite/world.json"), World);
             processes.Add(Start("python3", Quote(Root + "/stubs/membersite/membersite.py") + " " + World + " " + SitePort, null));
-            processes.Add(Start("sh", Quote(Root + "/stubs/simservice/start.sh") + " " + World, null));
+            processes.Add(StartSimulator());
             WaitForPort(SitePort);
             WaitForPort(32034);
         }
@@ -139,8 +139,13 @@ namespace Tests
             File.Copy(Path.Combine(Root, "stubs/membersite/world.json"), World, true);
             processes[1].Kill();
             processes[1].WaitForExit();
-            processes[1] = Start("sh", Quote(Root + "/stubs/simservice/start.sh") + " " + World, null);
+            processes[1] = StartSimulator();
             WaitForPort(32034);
+        }
+
+        private Process StartSimulator()
+        {
+            return Start("sh", Quote(Root + "/stubs/simservice/start.sh") + " " + World, null);
         }
 
         public JObject Read()
