@@ -95,7 +95,9 @@ namespace Tests
                         return true;
                     }, () =>
                     {
-                        form = App.Start(App.Folder(updatePort: UpdateServer.Port));
+                        string dir = App.Folder(updatePort: UpdateServer.Port);
+                        File.AppendAllText(Path.Combine(dir, "update_server.dat"), "\r\n");
+                        form = App.Start(dir);
                         Ui.WaitFor(() => title != null && App.AtLogin(form), "the update dialog, then the login panel");
                     });
                     Assert.Equal("Update 0.0.3", title);
@@ -144,6 +146,7 @@ namespace Tests
             using (var server = new UpdateServer())
             {
                 string dir = App.Folder(updatePort: UpdateServer.Port);
+                File.AppendAllText(Path.Combine(dir, "update_server.dat"), "\r\n");
                 Process p = RunUpdater(dir);
                 Assert.True(p.WaitForExit(60000), "update.exe did not end");
                 Assert.Equal("0.0.3", File.ReadAllText(Path.Combine(dir, "version.ver")));
@@ -153,17 +156,20 @@ namespace Tests
         }
 
         [Fact]
-        public void Updater_shows_a_failed_download_and_ends()
+        public void Updater_shows_a_failed_download_or_an_unreachable_server_and_ends()
         {
             using (var server = new UpdateServer())
             {
                 File.Delete(Directory.GetFiles(StandIns.Root + "/stubs/updateserver/www", "*.zip").Single());
-                string dir = App.Folder(updatePort: UpdateServer.Port);
-                Process p = RunUpdater(dir);
-                Process search = StandIns.Start("xdotool", "search --sync --name ^Error$ key Return", null);
-                Assert.True(search.WaitForExit(30000), "no error window");
-                Assert.True(p.WaitForExit(30000), "update.exe did not end");
-                Assert.Equal("0.0.2a", File.ReadAllText(Path.Combine(dir, "version.ver")));
+                foreach (int port in new[] { UpdateServer.Port, 18099 })
+                {
+                    string dir = App.Folder(updatePort: port);
+                    Process p = RunUpdater(dir);
+                    Process search = StandIns.Start("xdotool", "search --sync --name ^Error$ key Return", null);
+                    Assert.True(search.WaitForExit(30000), "no error window");
+                    Assert.True(p.WaitForExit(30000), "update.exe did not end");
+                    Assert.Equal("0.0.2a", File.ReadAllText(Path.Combine(dir, "version.ver")));
+                }
             }
         }
     }

@@ -30,7 +30,7 @@ namespace iRacingOnlineStatus
         public static float FontHeightinPixel = 0;
         #endregion
         public static Form1 INSTANCE;
-        private string updateUrl = File.Exists("update_server.dat") ? File.ReadAllText("update_server.dat") : "";
+        private string updateUrl = File.Exists("update_server.dat") ? File.ReadAllText("update_server.dat").Trim() : "";
 
         Assembly assembly = Assembly.GetExecutingAssembly();
         System.Media.SoundPlayer sp;

@@ -13,7 +13,7 @@ namespace update
 			this.frm = frm;
 			WebClient webClient = new WebClient();
 			Uri address2 = new Uri(address);
-			string text = File.ReadAllText("update_server.dat");
+			string text = File.ReadAllText("update_server.dat").Trim();
 			this.loc = location;
 			frm.button1.Text = "Downloading";
 			frm.button1.Enabled = false;

@@ -23,13 +23,15 @@ namespace update
 			foreach (ZipEntry zipEntry in zipFile)
 			{
 				label2.Text = zipEntry.FileName;
-				if (zipEntry.FileName != "update.exe" && zipEntry.FileName != "Ionic.Zip.dll")
+				string dest = Path.GetFullPath(Path.Combine(".", zipEntry.FileName.Replace('\\', '/')));
+				if (zipEntry.FileName != "update.exe" && zipEntry.FileName != "Ionic.Zip.dll" && dest.StartsWith(Path.GetFullPath(".") + Path.DirectorySeparatorChar))
 				{
 					zipEntry.Extract(".", ExtractExistingFileAction.OverwriteSilently);
 				}
 				progressBar2.Value += 1;
 				Application.DoEvents();
 			}
+			zipFile.Dispose();
 			label2.Text = "";
 			label1.Text = "Update Done....";
 			button1.Text = "Done";
@@ -72,8 +74,18 @@ namespace update
 				MessageBox.Show("Update failed\nMissing file: version.ver\nReinstall the application or contact the author to report the problem.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			string text = File.ReadAllText("update_server.dat");
-			string text2 = webClient.DownloadString(File.ReadAllText("update_server.dat").Trim() + "/version.ver").Trim();
+			string text = File.ReadAllText("update_server.dat").Trim();
+			string text2;
+			try
+			{
+				text2 = webClient.DownloadString(text + "/version.ver").Trim();
+			}
+			catch (WebException ex)
+			{
+				MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				Application.Exit();
+				return;
+			}
 			if (text2.Contains("\n"))
 			{
 				text2 = text2.Split(new char[] { '\n' })[0].Trim();
