@@ -183,6 +183,8 @@ namespace Tests
                 });
                 Assert.True(launcherShown);
                 Assert.Null(Registration());
+                iRacingWebWrapper.web.CookieContainer = new CookieContainer();
+                Assert.StartsWith("Unable to get session info", Join(form, "Ben Carter", f => { if (Ui.IsMessageBox(f)) f.DialogResult = DialogResult.OK; return true; }).Single());
                 form.Dispose();
             });
         }
@@ -203,6 +205,11 @@ namespace Tests
                 form.Dispose();
 
                 site.Edit(w => w["memberCars"] = new JArray());
+                form = App.LoggedIn();
+                Assert.StartsWith("No cars found", Join(form, "Ben Carter", ok).Single());
+                form.Dispose();
+
+                site.Edit(w => w["cars"] = new JArray());
                 form = App.LoggedIn();
                 Assert.StartsWith("No cars found", Join(form, "Ben Carter", ok).Single());
                 form.Dispose();

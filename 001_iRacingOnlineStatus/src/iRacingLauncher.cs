@@ -39,10 +39,21 @@ namespace iRacingOnlineStatus
         {
             CookieAwareWebClient wc = new CookieAwareWebClient(iRacingWebWrapper.web.CookieContainer);
 
-            string s = wc.DownloadString(Properties.Settings.Default.iRacingSite + "/membersite/member/GetRegisteredSession?invokedBy=racepanel");
+            TargetSession sess;
+            try
+            {
+                string s = wc.DownloadString(Properties.Settings.Default.iRacingSite + "/membersite/member/GetRegisteredSession?invokedBy=racepanel");
 
 
-            TargetSession sess = JsonConvert.DeserializeObject<TargetSession>(s);
+                sess = JsonConvert.DeserializeObject<TargetSession>(s);
+            }
+            catch (Exception)
+            {
+                //Site down or the login is gone (the login page comes back)
+                MessageBox.Show("Unable to get session info, try again later.", "Error getting session", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Close();
+                return;
+            }
 
 
             if (sess.sessionid > 0)
@@ -60,6 +71,12 @@ namespace iRacingOnlineStatus
                     wcs.DownloadStringCompleted += (sender2, e2) =>
                                             {
                                                 frmWait.Hide();
+                                                if (e2.Error != null)
+                                                {
+                                                    MessageBox.Show("Unable to unregister from session, try again later.\n" + e2.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                                    Close();
+                                                    return;
+                                                }
                                                 showSeries2(season, fr);
                                             };
 
@@ -111,7 +128,7 @@ namespace iRacingOnlineStatus
                 gradientLabel1.Text = HttpUtility.UrlDecode(season.seriesname);
                 label1.Text = "";
 
-                string url = HttpUtility.UrlDecode(season.whatshotimg);
+                string url = HttpUtility.UrlDecode(season.whatshotimg) ?? "";
                 int tpos = url.Length - 1;
                 for (int t = tpos; t > -1; t--)
                 {
@@ -122,7 +139,7 @@ namespace iRacingOnlineStatus
                     }
                 }
 
-                url = url.Substring(0, tpos);
+                url = url.Substring(0, Math.Max(tpos, 0));
 
 
                 carousel1.ImageListCollection.Clear();
@@ -161,7 +178,7 @@ namespace iRacingOnlineStatus
                 
                 byte[] img;
 
-                String f = "http://d3bxz2vegbjddt.cloudfront.net/members/" + cars[0].defaultimg;
+                String f = "http://d3bxz2vegbjddt.cloudfront.net/members/" + (cars.Count > 0 ? cars[0].defaultimg : "");
                     ImageList x = new ImageList();
                     x.ImageSize = new Size(256, 128);
                     x.ColorDepth = ColorDepth.Depth32Bit;
@@ -289,6 +306,7 @@ namespace iRacingOnlineStatus
                                 Graphics g = Graphics.FromImage(i2);
                                 g.DrawString(c3.name, carousel1.Font, Brushes.DarkGray, 10, i2.Height - 60);
                                 ci.ItemImage = i2;
+                                g.Dispose();
                                 ms.Close();
 
 

@@ -125,9 +125,11 @@ namespace iRacingOnlineStatus
 
         private static List<T> getList<T>(string path)
         {
-            CookieAwareWebClient wc = new CookieAwareWebClient(web.CookieContainer);
-            string s = wc.DownloadString(site + path);
-            wc.Dispose();
+            string s;
+            using (CookieAwareWebClient wc = new CookieAwareWebClient(web.CookieContainer))
+            {
+                s = wc.DownloadString(site + path);
+            }
             return JsonConvert.DeserializeObject<List<T>>(s);
         }
 

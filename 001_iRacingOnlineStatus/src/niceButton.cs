@@ -131,6 +131,10 @@ namespace iRacingOnlineStatus
 
             if (scale <= 0)
             {
+                if (img != _Icon)
+                {
+                    img.Dispose();
+                }
                 return;
             }
 
@@ -159,6 +163,12 @@ namespace iRacingOnlineStatus
                     ia.SetColorMatrix(cm);
                     e.Graphics.DrawImage(img, dest, 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, ia);
                 }
+            }
+
+            //The ImageList hands out a copy of its image each time
+            if (img != _Icon)
+            {
+                img.Dispose();
             }
         }
 

@@ -411,6 +411,7 @@ namespace iRacingOnlineStatus.ListControl
                     Brush br = new LinearGradientBrush(hR, header, headerDark, LinearGradientMode.Vertical);
 
                     gfx.FillRectangle(br, hR);
+                    br.Dispose();
 
                     ControlPaint.DrawBorder(gfx, hR,
                 lightsh, 1, ButtonBorderStyle.Solid, // left
@@ -418,7 +419,7 @@ namespace iRacingOnlineStatus.ListControl
                 darksh, 1, ButtonBorderStyle.Solid, // right
                 darksh, 1, ButtonBorderStyle.Solid);
 
-                    gfx.DrawString("IN SESSION (" + inz + ")", f, new Pen(Color.LightGray).Brush, hR.Left + 2, hR.Top + offsetHeader);
+                    gfx.DrawString("IN SESSION (" + inz + ")", f, Brushes.LightGray, hR.Left + 2, hR.Top + offsetHeader);
 
                 }
 
@@ -427,13 +428,14 @@ namespace iRacingOnlineStatus.ListControl
                     Brush br2 = new LinearGradientBrush(onlineR, header, headerDark, LinearGradientMode.Vertical);
 
                     gfx.FillRectangle(br2, onlineR);
+                    br2.Dispose();
                     ControlPaint.DrawBorder(gfx, onlineR,
                     lightsh, 1, ButtonBorderStyle.Solid, // left
                     lightsh, 1, ButtonBorderStyle.Solid, // top
                     darksh, 1, ButtonBorderStyle.Solid, // right
                     darksh, 1, ButtonBorderStyle.Solid);
 
-                    gfx.DrawString("ONLINE (" + onlineIf + ")", f, new Pen(Color.LightGray).Brush, onlineR.Left + 2, onlineR.Top + offsetHeader);
+                    gfx.DrawString("ONLINE (" + onlineIf + ")", f, Brushes.LightGray, onlineR.Left + 2, onlineR.Top + offsetHeader);
                 }
 
                 if (offlineR.Height > 0)
@@ -441,13 +443,14 @@ namespace iRacingOnlineStatus.ListControl
                     Brush br3 = new LinearGradientBrush(offlineR, header, headerDark, LinearGradientMode.Vertical);
 
                     gfx.FillRectangle(br3, offlineR);
+                    br3.Dispose();
                     ControlPaint.DrawBorder(gfx, offlineR,
             lightsh, 1, ButtonBorderStyle.Solid, // left
             lightsh, 1, ButtonBorderStyle.Solid, // top
             darksh, 1, ButtonBorderStyle.Solid, // right
             darksh, 1, ButtonBorderStyle.Solid);
 
-                    gfx.DrawString("OFFLINE (" + offlineIf + ")", f, new Pen(Color.LightGray).Brush, offlineR.Left + 2, offlineR.Top + offsetHeader);
+                    gfx.DrawString("OFFLINE (" + offlineIf + ")", f, Brushes.LightGray, offlineR.Left + 2, offlineR.Top + offsetHeader);
                 }
 
                 //Control our scroll
@@ -475,6 +478,8 @@ namespace iRacingOnlineStatus.ListControl
                 }
 
                 e.Graphics.DrawImageUnscaled(buffer, 0, 0);
+                font.Dispose();
+                f.Dispose();
                 gfx.Dispose();
                 buffer.Dispose();
             }
@@ -560,16 +565,17 @@ namespace iRacingOnlineStatus.ListControl
                         pos - customScrollbar1.Value > e.Y)
                     {
                         _SelectedIndex = i;
+                        IListItem item = Items[i];
                         this.Refresh();
 
-                        if (Items[i].inSession)
+                        if (item.inSession)
                         {
                             //Does it hit
-                            if (Items[i].hitInfo(e.X, e.Y))
+                            if (item.hitInfo(e.X, e.Y))
                             {
                                 posY = e.Y;
                                 posX = e.X;
-                                Friend fr = Items[i].friend;
+                                Friend fr = item.friend;
                                 showPopup(fr);
                                 break;
                             }
@@ -911,7 +917,7 @@ namespace iRacingOnlineStatus.ListControl
 
         private void popupControlContainer1_BeforePopup(object sender, CancelEventArgs e)
         {
-            if (_HoverIndex > -1 && !Items[_HoverIndex].inSession)
+            if (_HoverIndex > -1 && _HoverIndex < Items.Count && !Items[_HoverIndex].inSession)
             {
                 e.Cancel = true;
                 return;
