@@ -20,11 +20,12 @@ namespace update
 			ZipFile zipFile = ZipFile.Read(loc);
 			progressBar2.Maximum = zipFile.Entries.Count;
 			progressBar2.Value = 0;
+			string folder = Path.GetFullPath(".") + Path.DirectorySeparatorChar;
 			foreach (ZipEntry zipEntry in zipFile)
 			{
 				label2.Text = zipEntry.FileName;
 				string dest = Path.GetFullPath(Path.Combine(".", zipEntry.FileName.Replace('\\', '/')));
-				if (zipEntry.FileName != "update.exe" && zipEntry.FileName != "Ionic.Zip.dll" && dest.StartsWith(Path.GetFullPath(".") + Path.DirectorySeparatorChar))
+				if (zipEntry.FileName != "update.exe" && zipEntry.FileName != "Ionic.Zip.dll" && dest.StartsWith(folder))
 				{
 					zipEntry.Extract(".", ExtractExistingFileAction.OverwriteSilently);
 				}
