@@ -12,15 +12,14 @@ namespace update
 		{
 			this.frm = frm;
 			WebClient webClient = new WebClient();
-			Uri address2 = new Uri(address);
-			string text = File.ReadAllText("update_server.dat").Trim();
+			string server = File.ReadAllText("update_server.dat").Trim();
 			this.loc = location;
 			frm.button1.Text = "Downloading";
 			frm.button1.Enabled = false;
-			frm.label1.Text = address.Substring(text.Length + 1);
+			frm.label1.Text = address.Substring(server.Length + 1);
 			webClient.DownloadFileCompleted += this.Completed;
 			webClient.DownloadProgressChanged += this.DownloadProgress;
-			webClient.DownloadFileAsync(address2, location);
+			webClient.DownloadFileAsync(new Uri(address), location);
 		}
 
 		private void DownloadProgress(object sender, DownloadProgressChangedEventArgs e)

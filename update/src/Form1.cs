@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using Ionic.Zip;
@@ -55,12 +54,12 @@ namespace update
 				File.Delete("update.zip");
 			}
 			string[] files = Directory.GetFiles(".\\", "*.tmp");
-			for (int i = 0; i < files.Count<string>(); i++)
+			for (int i = 0; i < files.Length; i++)
 			{
 				File.Delete(files[i]);
 			}
 			files = Directory.GetFiles(".\\", "*.PendingOverwrite");
-			for (int j = 0; j < files.Count<string>(); j++)
+			for (int j = 0; j < files.Length; j++)
 			{
 				File.Delete(files[j]);
 			}
@@ -75,11 +74,11 @@ namespace update
 				MessageBox.Show("Update failed\nMissing file: version.ver\nReinstall the application or contact the author to report the problem.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			string text = File.ReadAllText("update_server.dat").Trim();
-			string text2;
+			string server = File.ReadAllText("update_server.dat").Trim();
+			string version;
 			try
 			{
-				text2 = webClient.DownloadString(text + "/version.ver").Trim();
+				version = webClient.DownloadString(server + "/version.ver").Trim();
 			}
 			catch (WebException ex)
 			{
@@ -87,11 +86,11 @@ namespace update
 				Application.Exit();
 				return;
 			}
-			if (text2.Contains("\n"))
+			if (version.Contains("\n"))
 			{
-				text2 = text2.Split(new char[] { '\n' })[0].Trim();
+				version = version.Split(new char[] { '\n' })[0].Trim();
 			}
-			downloadGamefile.DownloadFile(text + "/iRacingFriends_" + text2 + ".zip", "update.zip", this);
+			downloadGamefile.DownloadFile(server + "/iRacingFriends_" + version + ".zip", "update.zip", this);
 		}
 
 		private void button1_Click(object sender, EventArgs e)

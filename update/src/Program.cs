@@ -14,8 +14,8 @@ namespace update
 		{
 			if (!IsAdministrator())
 			{
-				string text = Application.StartupPath + "\\update.exe";
-				var processStartInfo = new ProcessStartInfo(text);
+				string updatePath = Application.StartupPath + "\\update.exe";
+				var processStartInfo = new ProcessStartInfo(updatePath);
 				processStartInfo.Verb = "runas";
 				var cancelEventArgs = new CancelEventArgs();
 				Application.Exit(cancelEventArgs);
@@ -34,12 +34,12 @@ namespace update
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(new Form1());
-			string text2 = Application.StartupPath + "\\iRacingOnlineStatus.exe";
-			if (File.Exists(text2))
+			string clientPath = Application.StartupPath + "\\iRacingOnlineStatus.exe";
+			if (File.Exists(clientPath))
 			{
-				var processStartInfo2 = new ProcessStartInfo(text2);
-				processStartInfo2.Verb = "";
-				Process.Start(processStartInfo2);
+				var clientStartInfo = new ProcessStartInfo(clientPath);
+				clientStartInfo.Verb = "";
+				Process.Start(clientStartInfo);
 			}
 		}
 
