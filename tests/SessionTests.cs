@@ -228,7 +228,7 @@ namespace Tests
                 spectate = (bool)Button(f, "btnSpectate").Tag;
                 f.Close();
                 return true;
-            }, () => launcher.showSeries2(season, friend));
+            }, () => launcher.showSeriesCars(season, friend));
             return Tuple.Create(drive, spectate);
         }
 

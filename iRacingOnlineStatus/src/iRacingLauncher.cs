@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
-using iRacingOnlineStatus;
 using Newtonsoft.Json;
 using Syncfusion.Windows.Forms.Tools;
 using System.Web;
@@ -77,7 +76,7 @@ namespace iRacingOnlineStatus
                                                     Close();
                                                     return;
                                                 }
-                                                showSeries2(season, fr);
+                                                showSeriesCars(season, fr);
                                             };
 
                     wcs.DownloadStringAsync(new Uri(Properties.Settings.Default.iRacingSite + "/membersite/member/WithdrawFromSession?sessionId=" + sess.sessionid));
@@ -90,11 +89,11 @@ namespace iRacingOnlineStatus
             }
             else
             {
-                showSeries2(season, fr);
+                showSeriesCars(season, fr);
             }
         }
 
-        public void showSeries2(Season season, Friend fr)
+        public void showSeriesCars(Season season, Friend fr)
         {
             btnDrive.Enabled = false;
             btnSpectate.Enabled = false;
@@ -150,18 +149,18 @@ namespace iRacingOnlineStatus
 
                     foreach (SeasonCarClass carclass in season.carclasses)
                     {
-                        foreach (SeasonCarsInClass carid in carclass.carsinclass)
+                        foreach (SeasonCarsInClass carInClass in carclass.carsinclass)
                         {
-                            Car c2 = iRacingWebWrapper.getCarFromID(carid.id);
+                            Car car = iRacingWebWrapper.getCarFromID(carInClass.id);
 
-                            if (c2 != null)
-                                cars.Add(c2);
+                            if (car != null)
+                                cars.Add(car);
 
-                            MemberCars c3 = iRacingWebWrapper.getMemberCarFromID(carid.id);
+                            MemberCars memberCar = iRacingWebWrapper.getMemberCarFromID(carInClass.id);
 
-                            if (c3 != null)
+                            if (memberCar != null)
                             {
-                                mcars.Add(c3);
+                                mcars.Add(memberCar);
                             }
 
                         }
@@ -178,19 +177,16 @@ namespace iRacingOnlineStatus
                 
                 byte[] img;
 
-                String f = "http://d3bxz2vegbjddt.cloudfront.net/members/" + (cars.Count > 0 ? cars[0].defaultimg : "");
-                    ImageList x = new ImageList();
-                    x.ImageSize = new Size(256, 128);
-                    x.ColorDepth = ColorDepth.Depth32Bit;
+                String carUrl = "http://d3bxz2vegbjddt.cloudfront.net/members/" + (cars.Count > 0 ? cars[0].defaultimg : "");
 
                     for (int i = 0; i < mcars.Count; i++)
                     {
-                        f = "http://127.0.0.1:32034/car.png?dirpath=" + mcars[i].dirpath + "&size=2&pat=" + mcars[i].pattern + "&numberslant=" + mcars[i].numberSlant + "&lic=0153db&colors=" + mcars[i].carColor1 + "," + mcars[i].carColor2 + "," + mcars[i].carColor3
+                        carUrl = "http://127.0.0.1:32034/car.png?dirpath=" + mcars[i].dirpath + "&size=2&pat=" + mcars[i].pattern + "&numberslant=" + mcars[i].numberSlant + "&lic=0153db&colors=" + mcars[i].carColor1 + "," + mcars[i].carColor2 + "," + mcars[i].carColor3
                             + "&sponsors=" + (mcars[i].sponsor1available ? mcars[i].sponsor1 : 0) + "," + (mcars[i].sponsor2available ? mcars[i].sponsor2 : 0) + "&numfont=" + mcars[i].numFont + "&numcolors=" + mcars[i].numColor1 + "," + mcars[i].numColor2 + "," + mcars[i].numColor3 + "&club=43&car_number=" + mcars[i].carNum + "&wheels=";
 
                         try
                         {
-                            img = wb.DownloadData(f);
+                            img = wb.DownloadData(carUrl);
                         }
                         catch (WebException e)
                         {
@@ -202,12 +198,12 @@ namespace iRacingOnlineStatus
 
                         MemoryStream ms = new MemoryStream(img);
 
-                        Image i2 = Image.FromStream(ms);
+                        Image carImage = Image.FromStream(ms);
                         CarouselImage ci = new CarouselImage();
-                        i2.Tag = mcars[i].id;
-                        Graphics g = Graphics.FromImage(i2);
-                        g.DrawString(mcars[i].name, carousel1.Font, Brushes.DarkGray, 10, i2.Height - 60);
-                        ci.ItemImage = i2;
+                        carImage.Tag = mcars[i].id;
+                        Graphics g = Graphics.FromImage(carImage);
+                        g.DrawString(mcars[i].name, carousel1.Font, Brushes.DarkGray, 10, carImage.Height - 60);
+                        ci.ItemImage = carImage;
 
                         g.Dispose();
 
@@ -240,11 +236,11 @@ namespace iRacingOnlineStatus
                     btnSpectate.Tag = fr.broadcast.canWatch;
 
                     btnDrive.Tag = season.maxTeamDrivers == 1                                   //its not a team session
-                                   && ((season.ignoreLicenseForPractice && fr.eventTypeId == 2)  //ignore license and its practice
+                                   && ((season.ignoreLicenseForPractice && fr.eventTypeId == (int)Form1.SessionType.PRACTICE)  //ignore license and its practice
                                    || season.licenseEligible) //license is ok
                                    && season.active  //its an active season
-                                 && (fr.eventTypeId != 5 || fr.sessionStatus != "started")  //its not in progress hosted (you can join)
-                                 && (fr.eventTypeId != 3 || fr.sessionStatus == "started");  //a race can only be joined once started
+                                 && (fr.eventTypeId != (int)Form1.SessionType.RACE || fr.sessionStatus != "started")  //its not in progress hosted (you can join)
+                                 && (fr.eventTypeId != (int)Form1.SessionType.QUALY || fr.sessionStatus == "started");  //a race can only be joined once started
 
 
                     btnSpectate.Enabled = false;
@@ -258,9 +254,6 @@ namespace iRacingOnlineStatus
 
                     if (fr.privateSessionId > 0)
                     {
-                        ImageList x = new ImageList();
-                        x.ImageSize = new Size(256, 128);
-                        x.ColorDepth = ColorDepth.Depth32Bit;
 
 
                         gradientLabel1.Text = HttpUtility.UrlDecode(fr.privateSession.sessionName);
@@ -273,25 +266,25 @@ namespace iRacingOnlineStatus
 
                         frmWait.setInfo("Getting cars...", false, true);
                         Application.DoEvents();
-                        foreach (int car in fr.privateSession.carIds)
+                        foreach (int carId in fr.privateSession.carIds)
                         {
 
-                            MemberCars c3 = iRacingWebWrapper.getMemberCarFromID(car);
+                            MemberCars memberCar = iRacingWebWrapper.getMemberCarFromID(carId);
 
-                            if (c3 != null)
+                            if (memberCar != null)
                             {
 
 
-                                string f = "http://127.0.0.1:32034/car.png?dirpath=" + c3.dirpath + "&size=2&pat=" + c3.pattern + "&numberslant=" + c3.numberSlant + "&lic=0153db&colors=" + c3.carColor1 + "," + c3.carColor2 + "," + c3.carColor3
-                                    + "&sponsors=" + (c3.sponsor1available ? c3.sponsor1 : 0) + "," + (c3.sponsor2available ? c3.sponsor2 : 0) + "&numfont=" + c3.numFont + "&numcolors=" + c3.numColor1 + "," + c3.numColor2 + "," + c3.numColor3 + "&club=43&car_number=" + c3.carNum + "&wheels=";
+                                string carUrl = "http://127.0.0.1:32034/car.png?dirpath=" + memberCar.dirpath + "&size=2&pat=" + memberCar.pattern + "&numberslant=" + memberCar.numberSlant + "&lic=0153db&colors=" + memberCar.carColor1 + "," + memberCar.carColor2 + "," + memberCar.carColor3
+                                    + "&sponsors=" + (memberCar.sponsor1available ? memberCar.sponsor1 : 0) + "," + (memberCar.sponsor2available ? memberCar.sponsor2 : 0) + "&numfont=" + memberCar.numFont + "&numcolors=" + memberCar.numColor1 + "," + memberCar.numColor2 + "," + memberCar.numColor3 + "&club=43&car_number=" + memberCar.carNum + "&wheels=";
 
                                 try
                                 {
-                                    img = wb.DownloadData(f);
+                                    img = wb.DownloadData(carUrl);
                                 }
                                 catch (WebException e)
                                 {
-                                    MessageBox.Show("Can not load session, Missing car '" + c3.name + "' make sure the web package for the car is installed and up to date.\n" + e.Message, "Error");
+                                    MessageBox.Show("Can not load session, Missing car '" + memberCar.name + "' make sure the web package for the car is installed and up to date.\n" + e.Message, "Error");
                                     frmWait.Close();
                                     Close();
                                     return;
@@ -300,18 +293,18 @@ namespace iRacingOnlineStatus
                                 MemoryStream ms = new MemoryStream(img);
 
 
-                                Image i2 = Image.FromStream(ms);
+                                Image carImage = Image.FromStream(ms);
                                 CarouselImage ci = new CarouselImage();
-                                i2.Tag = c3.id;
-                                Graphics g = Graphics.FromImage(i2);
-                                g.DrawString(c3.name, carousel1.Font, Brushes.DarkGray, 10, i2.Height - 60);
-                                ci.ItemImage = i2;
+                                carImage.Tag = memberCar.id;
+                                Graphics g = Graphics.FromImage(carImage);
+                                g.DrawString(memberCar.name, carousel1.Font, Brushes.DarkGray, 10, carImage.Height - 60);
+                                ci.ItemImage = carImage;
                                 g.Dispose();
                                 ms.Close();
 
 
                                 carousel1.ImageListCollection.Add(ci);
-                                carousel1.CarouselBounds = car;
+                                carousel1.CarouselBounds = carId;
                             }
 
                         }
@@ -359,30 +352,30 @@ namespace iRacingOnlineStatus
             carousel1.Enabled = false;
 
 
-            Int64 unixTimestamp = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
+            Int64 unixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
 
 
-            Int64 idle = DateTime.Now.Ticks;
+            Int64 nocache = DateTime.Now.Ticks;
 
-            idle -= unixTimestamp / TimeSpan.TicksPerMillisecond;
-            iRacingOnlineStatus.SessionLoader frmWait;
-            frmWait = new iRacingOnlineStatus.SessionLoader();
+            nocache -= unixEpoch / TimeSpan.TicksPerMillisecond;
+            SessionLoader loader;
+            loader = new SessionLoader();
 
-            frmWait.FormClosed += delegate(object form, FormClosedEventArgs fclose)
+            loader.FormClosed += delegate(object form, FormClosedEventArgs fclose)
                                   {
-                                      frmWait.Dispose();
-                                      frmWait = null;
+                                      loader.Dispose();
+                                      loader = null;
 
                                       Close();
                                   };
             this.Hide();
             if (!Hosted)
             {
-                frmWait.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterForOpenSession.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + idle, false, false);
+                loader.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterForOpenSession.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + nocache, false, false);
             }
             else
             {
-                frmWait.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterForHostedSession.do?&subsessionid=" + fr.broadcast.subSessionId + "&privatesessionid=" + fr.privateSessionId + "&trackId=" + fr.privateSession.trackId + "&carId=" + carSelected, fr.privateSession.pwdProtected, true);
+                loader.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterForHostedSession.do?&subsessionid=" + fr.broadcast.subSessionId + "&privatesessionid=" + fr.privateSessionId + "&trackId=" + fr.privateSession.trackId + "&carId=" + carSelected, fr.privateSession.pwdProtected, true);
             }
 
             Form1.INSTANCE.SetLastRsult(fr.broadcast.subSessionId);
@@ -397,31 +390,31 @@ namespace iRacingOnlineStatus
             btnSpectate.Enabled = false;
             carousel1.Enabled = false;
 
-            Int64 unixTimestamp = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
+            Int64 unixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
 
 
-            Int64 idle = DateTime.Now.Ticks;
+            Int64 nocache = DateTime.Now.Ticks;
 
-            idle -= unixTimestamp / TimeSpan.TicksPerMillisecond;
+            nocache -= unixEpoch / TimeSpan.TicksPerMillisecond;
 
-            iRacingOnlineStatus.SessionLoader frmWait;
-            frmWait = new iRacingOnlineStatus.SessionLoader();
+            SessionLoader loader;
+            loader = new SessionLoader();
 
-            frmWait.FormClosed += delegate(object form, FormClosedEventArgs fclose)
+            loader.FormClosed += delegate(object form, FormClosedEventArgs fclose)
                                   {
-                                      frmWait.Dispose();
-                                      frmWait = null;
+                                      loader.Dispose();
+                                      loader = null;
 
                                       Close();
                                   };
             this.Hide();
             if (!Hosted)
             {
-                frmWait.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterAsSpectator.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + idle, false, false);
+                loader.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterAsSpectator.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + nocache, false, false);
             }
             else
             {
-                frmWait.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterAsSpectatorForHosted.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + idle, fr.privateSession.restrictViewing > 0, false);
+                loader.SetupSession(Properties.Settings.Default.iRacingSite + "/membersite/member/RegisterAsSpectatorForHosted.do?&subsessionid=" + fr.broadcast.subSessionId + "&carId=" + carSelected + "&regloc=application&nocache=" + nocache, fr.privateSession.restrictViewing > 0, false);
             }
 
             Form1.INSTANCE.SetLastRsult(fr.broadcast.subSessionId);
