@@ -26,17 +26,17 @@ namespace iRacingOnlineStatus
     public partial class Form1 : MetroForm
     {
         #region CONSTANTS
-        public static int listItemHeight = iRacingOnlineStatus.ListControl.IListItem.oHeight;
+        public static int listItemHeight = IListItem.oHeight;
         public static float FontHeightinPixel = 0;
         #endregion
         public static Form1 INSTANCE;
         private string updateUrl = File.Exists("update_server.dat") ? File.ReadAllText("update_server.dat").Trim() : "";
 
         Assembly assembly = Assembly.GetExecutingAssembly();
-        System.Media.SoundPlayer sp;
-        System.Media.SoundPlayer sp2;
-        System.Media.SoundPlayer sp3;
-        System.Media.SoundPlayer sp4;
+        System.Media.SoundPlayer sessionSound;
+        System.Media.SoundPlayer onlineSound;
+        System.Media.SoundPlayer offlineSound;
+        System.Media.SoundPlayer customSound;
         
         public static TargetSession registeredforsession = null;
         public bool notifySound = false;
@@ -152,10 +152,10 @@ namespace iRacingOnlineStatus
         public Form1()
         {
             InitializeComponent();
-            sp = new SoundPlayer(assembly.GetManifestResourceStream("iRacingOnlineStatus.sms-alert-3-sound_author_a.wav"));
-            sp2 = new SoundPlayer(assembly.GetManifestResourceStream("iRacingOnlineStatus.80921__sound_author_b__buttonchime02up.wav"));
-            sp3 = new SoundPlayer(assembly.GetManifestResourceStream("iRacingOnlineStatus.138420__sound_author_c__ping-1.wav"));
-            sp4 = new SoundPlayer(assembly.GetManifestResourceStream("iRacingOnlineStatus.202029__sound_author_d__notification-chime.wav"));
+            sessionSound = new SoundPlayer(assembly.GetManifestResourceStream("iRacingOnlineStatus.sms-alert-3-sound_author_a.wav"));
+            onlineSound = new SoundPlayer(assembly.GetManifestResourceStream("iRacingOnlineStatus.80921__sound_author_b__buttonchime02up.wav"));
+            offlineSound = new SoundPlayer(assembly.GetManifestResourceStream("iRacingOnlineStatus.138420__sound_author_c__ping-1.wav"));
+            customSound = new SoundPlayer(assembly.GetManifestResourceStream("iRacingOnlineStatus.202029__sound_author_d__notification-chime.wav"));
             Form1.INSTANCE = this;
         }
 
@@ -400,7 +400,7 @@ namespace iRacingOnlineStatus
             {
 
                 int size = (int)((FontHeightinPixel) * (3.5));
-                buttonPanel2.Font = new System.Drawing.Font(this.Font.FontFamily, (int)ListControl.IListItem.FontSize);
+                buttonPanel2.Font = new System.Drawing.Font(this.Font.FontFamily, ListControl.IListItem.FontSize);
                 buttonPanel2.overRideAlignTop = true;
                 buttonPanel2.AlignText = StringAlignment.Near;
                 buttonPanel2.Text = "  " + title;
@@ -417,7 +417,7 @@ namespace iRacingOnlineStatus
     
                 if (notifySound)
                 {
-                    sp4.Play();
+                    customSound.Play();
                 }
             }
         }
@@ -436,7 +436,7 @@ namespace iRacingOnlineStatus
 
                 int size = (int)((FontHeightinPixel) * (3.5));
                 int sizeWithSession = (int)((FontHeightinPixel) * (4.5));
-                buttonPanel2.Font = new System.Drawing.Font(this.Font.FontFamily, (int)ListControl.IListItem.FontSize);
+                buttonPanel2.Font = new System.Drawing.Font(this.Font.FontFamily, ListControl.IListItem.FontSize);
                 splashPanel1.ShowAsTopMost = true;
                 buttonPanel2.overRideAlignTop = true;
                 buttonPanel2.AlignText = StringAlignment.Near;
@@ -453,7 +453,7 @@ namespace iRacingOnlineStatus
                             splashPanel1.ShowSplash(Point.Empty, this);
                             if (notifySound)
                             {
-                                sp3.Play();
+                                offlineSound.Play();
                             }
                         }
                         break;
@@ -464,7 +464,7 @@ namespace iRacingOnlineStatus
                             splashPanel1.ShowSplash(Point.Empty, this);
                             if (notifySound)
                             {
-                                sp2.Play();
+                                onlineSound.Play();
                             }
                         }
                         break;
@@ -479,7 +479,7 @@ namespace iRacingOnlineStatus
                             splashPanel1.ShowSplash(Point.Empty, this);
                             if (notifySound)
                             {
-                                sp.Play();
+                                sessionSound.Play();
                             }
                         }
 
@@ -491,7 +491,7 @@ namespace iRacingOnlineStatus
                             splashPanel1.ShowSplash(Point.Empty, this);
                             if (notifySound)
                             {
-                                sp.Play();
+                                sessionSound.Play();
                             }
                         }
                         break;
@@ -503,7 +503,6 @@ namespace iRacingOnlineStatus
 
         private void updateList(Friends res)
         {
-            Friends root = (Friends)res;
             String sessionText = "";
             
 
@@ -511,18 +510,14 @@ namespace iRacingOnlineStatus
             {
                 return;
             }
-            WebClient webClient = new WebClient();
-
-            string fslist = "";
-
             Friend lastAdded = null;
 
-            if ((root == null) || (root.fsRacers == null))
+            if ((res == null) || (res.fsRacers == null))
             {
                 return;
             }
 
-            foreach (Friend f in root.fsRacers.Where((fsRacers) => { return (fsRacers.eventTypeId > 0); }).OrderBy((fsRacers) => { return fsRacers.name; }))
+            foreach (Friend f in res.fsRacers.Where((fsRacers) => { return (fsRacers.eventTypeId > 0); }).OrderBy((fsRacers) => { return fsRacers.name; }))
             {
                 sessionText = GetSeesionDescription(f);
 
@@ -546,10 +541,8 @@ namespace iRacingOnlineStatus
 
             
             //Inlobby
-            foreach (Friend f in root.fsRacers.Where((fsRacers) => { return ((fsRacers.lastSeen != 0) && !(fsRacers.eventTypeId>0)); }).OrderBy((fsRacers) => { return fsRacers.name; }))
+            foreach (Friend f in res.fsRacers.Where((fsRacers) => { return ((fsRacers.lastSeen != 0) && !(fsRacers.eventTypeId>0)); }).OrderBy((fsRacers) => { return fsRacers.name; }))
             {
-                long dateBase = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
-                DateTime lastLogin = new DateTime(dateBase + f.lastLogin * TimeSpan.TicksPerMillisecond);
                 IListItem item = new IListItem(HttpUtility.UrlDecode(f.name), "", null, null, true);
                 bool attemptroRemove = listView1.RemoveFriendOffline(HttpUtility.UrlDecode(f.name));
                 if (attemptroRemove)
@@ -569,9 +562,8 @@ namespace iRacingOnlineStatus
             }
 
             //Offline ( if one is removed in the future/other status )
-            foreach (Friend f in root.fsRacers.Where((fsRacers) => { return ((fsRacers.lastSeen == 0) && (fsRacers.eventTypeId<1)); }).OrderBy((fsRacers) => { return fsRacers.name; }))
+            foreach (Friend f in res.fsRacers.Where((fsRacers) => { return ((fsRacers.lastSeen == 0) && (fsRacers.eventTypeId<1)); }).OrderBy((fsRacers) => { return fsRacers.name; }))
             {
-                fslist += f.name + "\n";
                 long dateBase = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
                 DateTime lastLogin = new DateTime(dateBase + f.lastLogin * TimeSpan.TicksPerMillisecond);
                 IListItem item = new IListItem(HttpUtility.UrlDecode(f.name), f.lastLogin>0 ? ("Last Login:"+lastLogin.ToString()) : "Information is private", null, null);
@@ -597,8 +589,6 @@ namespace iRacingOnlineStatus
 
         private string GetSeesionDescription(Friend f, bool skipDetail=false)
         {
-            long dateBase = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
-            DateTime lastLogin = new DateTime(dateBase + f.lastLogin * TimeSpan.TicksPerMillisecond);
             String text = "";
             String sessionText = "";
             if  ((f.eventTypeId!=-1) && (f.privateSessionId==0))
@@ -1099,10 +1089,7 @@ namespace iRacingOnlineStatus
 
         private void btnSessionResult_Click(object sender, EventArgs e)
         {
-            String start = LastSessionResultLink;
-            var psi = new ProcessStartInfo(start);
-            psi.Verb = "runas";
-            Process.Start(start);
+            Process.Start(LastSessionResultLink);
         }
 
         private void buttonPanel1_Click(object sender, EventArgs e)
