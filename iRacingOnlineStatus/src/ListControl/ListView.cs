@@ -166,10 +166,10 @@ namespace iRacingOnlineStatus.ListControl
                 hSizeF = gfx.MeasureString("LAST LOGIN:30.04:2007 19:30:22 LAST", font);
                 float maxWidth = hSizeF.Width;
 
-                int currW = Parent.Parent.Height;
+                int currH = Parent.Parent.Height;
                 this.Parent.Parent.MaximumSize = new Size((int)maxWidth + 22 + 2, Parent.MaximumSize.Height);
                 this.Parent.Parent.MinimumSize = new Size((int)maxWidth + 22 + 2, Parent.MinimumSize.Height);
-                this.Parent.Parent.Height = currW;
+                this.Parent.Parent.Height = currH;
 
                 //Set offset from header pos
                 headerHeight = (int)(fontHeight * 1.5f);
@@ -198,13 +198,13 @@ namespace iRacingOnlineStatus.ListControl
                 Color headerDark = Color.FromArgb(255, 35, 35, 35);
 
                 //Rectange for each type of header
-                Rectangle hR = new Rectangle(0, 0,0,0);
+                Rectangle sessionR = new Rectangle(0, 0,0,0);
                 Rectangle onlineR = new Rectangle(0, 0, 0, 0);
                 Rectangle offlineR = new Rectangle(0, 0, 0, 0);
 
-                int inz = 0;
-                int onlineIf = 0;
-                int offlineIf = 0;
+                int inSessionCount = 0;
+                int onlineCount = 0;
+                int offlineCount = 0;
 
                 int customPos = customScrollbar1.Value;
 
@@ -221,7 +221,7 @@ namespace iRacingOnlineStatus.ListControl
                     if (l.inSession)
                     {
                         //Lets do count
-                        inz++;
+                        inSessionCount++;
 
                         if (!sessionH)
                         {
@@ -232,7 +232,7 @@ namespace iRacingOnlineStatus.ListControl
                     else if (l.online)
                     {
                         //Inc Count
-                        onlineIf++;
+                        onlineCount++;
 
                         if (!sessionH)
                         {
@@ -250,7 +250,7 @@ namespace iRacingOnlineStatus.ListControl
                     else if (!l.online && !l.inSession)
                     {
                         //Inc Count
-                        offlineIf++;
+                        offlineCount++;
 
                         if (!sessionH)
                         {
@@ -282,7 +282,7 @@ namespace iRacingOnlineStatus.ListControl
                             if (l.inSession && !sessionH)
                             {
                                 //Lets create the rectangle.
-                                hR = new Rectangle(Left, pos - customPos - l.getHeight() - headerHeight, Width - (customScrollbar1.Visible ? customScrollbar1.Width : 0), headerHeight);
+                                sessionR = new Rectangle(Left, pos - customPos - l.getHeight() - headerHeight, Width - (customScrollbar1.Visible ? customScrollbar1.Width : 0), headerHeight);
                                 sessionH = true;
 
                             }
@@ -291,7 +291,7 @@ namespace iRacingOnlineStatus.ListControl
                             {
                                 if (!sessionH)
                                 {
-                                    hR = new Rectangle(Left, pos - customPos - l.getHeight() - headerHeight * 2, Width - (customScrollbar1.Visible ? customScrollbar1.Width : 0), headerHeight);
+                                    sessionR = new Rectangle(Left, pos - customPos - l.getHeight() - headerHeight * 2, Width - (customScrollbar1.Visible ? customScrollbar1.Width : 0), headerHeight);
                                     sessionH = true;
                                 }
 
@@ -304,7 +304,7 @@ namespace iRacingOnlineStatus.ListControl
                             {
                                 if (!sessionH)
                                 {
-                                    hR = new Rectangle(Left, pos - customPos - l.getHeight() - headerHeight * 3, Width - (customScrollbar1.Visible ? customScrollbar1.Width : 0), headerHeight);
+                                    sessionR = new Rectangle(Left, pos - customPos - l.getHeight() - headerHeight * 3, Width - (customScrollbar1.Visible ? customScrollbar1.Width : 0), headerHeight);
                                     sessionH = true;
                                 }
 
@@ -326,11 +326,11 @@ namespace iRacingOnlineStatus.ListControl
                             l.Width = Width - (customScrollbar1.Visible ? customScrollbar1.Width : 0);
 
                             //Lets get the last itemHeight.
-                            bool needFps2 = l.DrawMe(f, gfx, Left, pos - customPos - l.getHeight(), new Point(0, 0), _SelectedIndex == i, false);
+                            bool itemNeedFps = l.DrawMe(f, gfx, Left, pos - customPos - l.getHeight(), new Point(0, 0), _SelectedIndex == i, false);
 
                             if (!needFps)
                             {
-                                needFps = needFps2;
+                                needFps = itemNeedFps;
                             }
 
                             //Lets check if it needs removal
@@ -396,61 +396,61 @@ namespace iRacingOnlineStatus.ListControl
                 //Lets remove what we need to remove
                 if (toRemove != null)
                 {
-                    foreach (IListItem l1 in toRemove)
+                    foreach (IListItem removed in toRemove)
                     {
-                        Items.Remove(l1);
+                        Items.Remove(removed);
                     }
 
                     toRemove.Clear();
                 }
 
                 //Now all items is drawn then  DRAW headers!
-                if (hR.Height > 0)
+                if (sessionR.Height > 0)
                 {
                     //Draw Last Header
-                    Brush br = new LinearGradientBrush(hR, header, headerDark, LinearGradientMode.Vertical);
+                    Brush br = new LinearGradientBrush(sessionR, header, headerDark, LinearGradientMode.Vertical);
 
-                    gfx.FillRectangle(br, hR);
+                    gfx.FillRectangle(br, sessionR);
                     br.Dispose();
 
-                    ControlPaint.DrawBorder(gfx, hR,
+                    ControlPaint.DrawBorder(gfx, sessionR,
                 lightsh, 1, ButtonBorderStyle.Solid, // left
                 lightsh, 1, ButtonBorderStyle.Solid, // top
                 darksh, 1, ButtonBorderStyle.Solid, // right
                 darksh, 1, ButtonBorderStyle.Solid);
 
-                    gfx.DrawString("IN SESSION (" + inz + ")", f, Brushes.LightGray, hR.Left + 2, hR.Top + offsetHeader);
+                    gfx.DrawString("IN SESSION (" + inSessionCount + ")", f, Brushes.LightGray, sessionR.Left + 2, sessionR.Top + offsetHeader);
 
                 }
 
                 if (onlineR.Height > 0)
                 {
-                    Brush br2 = new LinearGradientBrush(onlineR, header, headerDark, LinearGradientMode.Vertical);
+                    Brush br = new LinearGradientBrush(onlineR, header, headerDark, LinearGradientMode.Vertical);
 
-                    gfx.FillRectangle(br2, onlineR);
-                    br2.Dispose();
+                    gfx.FillRectangle(br, onlineR);
+                    br.Dispose();
                     ControlPaint.DrawBorder(gfx, onlineR,
                     lightsh, 1, ButtonBorderStyle.Solid, // left
                     lightsh, 1, ButtonBorderStyle.Solid, // top
                     darksh, 1, ButtonBorderStyle.Solid, // right
                     darksh, 1, ButtonBorderStyle.Solid);
 
-                    gfx.DrawString("ONLINE (" + onlineIf + ")", f, Brushes.LightGray, onlineR.Left + 2, onlineR.Top + offsetHeader);
+                    gfx.DrawString("ONLINE (" + onlineCount + ")", f, Brushes.LightGray, onlineR.Left + 2, onlineR.Top + offsetHeader);
                 }
 
                 if (offlineR.Height > 0)
                 {
-                    Brush br3 = new LinearGradientBrush(offlineR, header, headerDark, LinearGradientMode.Vertical);
+                    Brush br = new LinearGradientBrush(offlineR, header, headerDark, LinearGradientMode.Vertical);
 
-                    gfx.FillRectangle(br3, offlineR);
-                    br3.Dispose();
+                    gfx.FillRectangle(br, offlineR);
+                    br.Dispose();
                     ControlPaint.DrawBorder(gfx, offlineR,
             lightsh, 1, ButtonBorderStyle.Solid, // left
             lightsh, 1, ButtonBorderStyle.Solid, // top
             darksh, 1, ButtonBorderStyle.Solid, // right
             darksh, 1, ButtonBorderStyle.Solid);
 
-                    gfx.DrawString("OFFLINE (" + offlineIf + ")", f, Brushes.LightGray, offlineR.Left + 2, offlineR.Top + offsetHeader);
+                    gfx.DrawString("OFFLINE (" + offlineCount + ")", f, Brushes.LightGray, offlineR.Left + 2, offlineR.Top + offsetHeader);
                 }
 
                 //Control our scroll
@@ -970,12 +970,12 @@ namespace iRacingOnlineStatus.ListControl
                 //Find the track
                 if (sessions != null && sessions.Count() > 0)
                 {
-                    var fSes = sessions.First();
+                    var season = sessions.First();
 
                     popupControlContainer1.HidePopup();
 
                     frm = new iRacingLauncher();
-                    frm.showSeries(fSes, popupFriend);
+                    frm.showSeries(season, popupFriend);
                 }
             }else
             {
@@ -986,8 +986,8 @@ namespace iRacingOnlineStatus.ListControl
                     //Its a private session
                     popupControlContainer1.HidePopup();
 
-                    iRacingLauncher tmp = new iRacingLauncher();
-                    tmp.showSeries(null, popupFriend);
+                    iRacingLauncher launcher = new iRacingLauncher();
+                    launcher.showSeries(null, popupFriend);
                 }
             }
 
