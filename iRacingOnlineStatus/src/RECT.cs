@@ -1,4 +1,3 @@
-using iRacingOnlineStatus;
 using Microsoft.Win32;
 
 namespace iRacingOnlineStatus
